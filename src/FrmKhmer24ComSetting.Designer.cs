@@ -64,7 +64,7 @@ namespace Obsalin
             ClientSize = new Size(480, 370);
             StartPosition = FormStartPosition.CenterScreen;
 
-            Load += FrmZooplaCoUkSetting_Load;
+            Load += FrmKhmer24ComSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
