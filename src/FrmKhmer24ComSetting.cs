@@ -135,20 +135,9 @@ namespace Obsalin
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("៛", "");
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text)) {
-                    var	formatText = PhoneFormat.Text;
-                    string begin = "0";
-                    
-                    string end = "x";
-                    
-                    var format = formatText.GetBetween(begin, end);
-                    
+                    var format = PhoneFormat.Text.GetBetween("0", "x");
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text)) {
-
-
-						var initials = FilterPhoneInitial.Text;
-                        string separator = ",";
-
-						var arr = initials.Split(separator[0]);
+                        var arr = FilterPhoneInitial.Text.Split(',');
                     var phones = new List<string>();
                     foreach (var phone in arr) {
 						phones.Add(format + phone + global::Module1.SERT("\uD96E\uD96E", 1059182870));
@@ -161,7 +150,7 @@ namespace Obsalin
                 }
             }
             catch (Exception ex) {
-                App.Debug("" + ex.Message, global::Module1.SERT("瑊瑽瑽瑠瑽", 1684370447));
+                App.Debug(ex.Message, global::Module1.SERT("瑊瑽瑽瑠瑽", 1684370447));
             }
             FilterPhoneInitialInfo.Text = msg + "\r\n" + BaseConfig<CT>.Current.PhoneInitial;
         }
